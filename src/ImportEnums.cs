@@ -1,0 +1,20 @@
+namespace Velviro.ActiveDirectoryImport
+{
+    /// <summary>
+    /// Numbered value for value like the service's ServiceResultStatus.
+    /// </summary>
+    public enum ImportResultStatus
+    {
+        Unknown = 0,
+        Inserted = 1,
+        Updated = 2,
+        Disabled = 3,
+        Error = 4
+    }
+
+    public enum ImportType
+    {
+        UserAccount = 0,
+        PractitionerDetail = 1
+    }
+}
