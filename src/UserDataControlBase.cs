@@ -238,6 +238,11 @@ namespace Velviro.ActiveDirectoryImport
             return config;
         }
 
+        public void DeleteConfigFile(string applicationPath, string configName)
+        {
+            File.Delete(GetConfigPathName(applicationPath, configName));
+        }
+
         private static UserSourceConfig LoadConfig(FileSystemInfo file)
         {
             var xmldoc = new XmlSerializer(ConfigType);

@@ -45,6 +45,11 @@ namespace Velviro.ActiveDirectoryImport
             return activeDirectoryControl.LoadConfigFromFile(applicationPath, configName);
         }
 
+        public static void DeleteConfigFile(string applicationPath, string configName)
+        {
+            activeDirectoryControl.DeleteConfigFile(applicationPath, configName);
+        }
+
         #endregion
     }
 }

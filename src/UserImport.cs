@@ -677,7 +677,8 @@ namespace Velviro.ActiveDirectoryImport
             {
                 if (UserSourceConfigs.Count == 1)
                 {
-                    AutoClosingMessageBox.Show(@"Delete selected Configuration?", @"Confirm Delete", 30000, MessageBoxButtons.OKCancel, DialogResult.None);
+                    if (AutoClosingMessageBox.Show(@"Delete selected Configuration?", @"Confirm Delete", 30000, MessageBoxButtons.OKCancel, DialogResult.None) == DialogResult.OK)
+                        DeleteSourceConfig(UserSourceConfigs[0].ConfigName);
                 }
                 else if (UserSourceConfigs.Count > 1)
                 {
@@ -685,7 +686,8 @@ namespace Velviro.ActiveDirectoryImport
                     if (rows.Count == 1)
                     {
                         var name = (string)((DataRowView)rows[0].DataBoundItem)[SourceNameColumn];
-                        AutoClosingMessageBox.Show(@"Delete selected Configuration?", @"Confirm Delete", 30000, MessageBoxButtons.OKCancel, DialogResult.None);
+                        if (AutoClosingMessageBox.Show(@"Delete selected Configuration?", @"Confirm Delete", 30000, MessageBoxButtons.OKCancel, DialogResult.None) == DialogResult.OK)
+                            DeleteSourceConfig(name);
                     }
                     else
                     {
@@ -697,6 +699,12 @@ namespace Velviro.ActiveDirectoryImport
             {
                 AutoClosingMessageBox.Show("Error trying to delete Configuration", "", 30000, MessageBoxButtons.OK, DialogResult.None);
             }
+        }
+
+        private void DeleteSourceConfig(string name)
+        {
+            UserDataSourceFactory.DeleteConfigFile(Application.StartupPath, name);
+            UpdateConfigurationGrid();
         }
 
         #endregion
