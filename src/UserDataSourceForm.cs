@@ -859,7 +859,7 @@ namespace Velviro.ActiveDirectoryImport
         /// </summary>
         private void btnPreviewPD_Click(object sender, EventArgs e)
         {
-            if (IsConnectInfoValid())
+            if (IsPDConnectInfoValid())
             {
 
                 txtLogPD.Text = string.Empty;
