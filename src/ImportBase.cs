@@ -500,16 +500,16 @@ namespace Velviro.ActiveDirectoryImport
 			string message;
 			DataSet userData = ActiveDataSourceControl.LoadData(ref config, out message);
 
+			if (!string.IsNullOrEmpty(message))
+			{
+				throw new Exception("Error Loading " + config.ConfigName + " User Data: " + message);
+			}
+
 			// An empty source throws here, before any account can be disabled, so an empty result
 			// never triggers mass disabling.
 			if ((userData.Tables.Count == 0) || (userData.Tables[0].Rows.Count == 0))
 			{
 				throw new Exception("No User Data to Load.  Please double check the configuration named '" + config.ConfigName + "'");
-			}
-
-			if (!string.IsNullOrEmpty(message))
-			{
-				throw new Exception("Error Loading " + config.ConfigName + " User Data: " + message);
 			}
 
 			// sort by ID

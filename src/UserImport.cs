@@ -228,6 +228,7 @@ namespace Velviro.ActiveDirectoryImport
                 // log, or to the console if that fails, and exits without importing.
                 if (UnattendedMode)
                 {
+                    System.IO.File.AppendAllText(Application.StartupPath + "\\" + XmlFileName + ".log", txtImportLog.Text);
                     try
                     {
                         if (!EventLog.SourceExists("ActiveDirectoryImport"))
