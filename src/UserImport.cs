@@ -305,6 +305,10 @@ namespace Velviro.ActiveDirectoryImport
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // commit a pending Enabled edit in the grid before the table is copied
+            dgUserSourceConfig.EndEdit();
+            BindingContext[UserSourceSettings].EndCurrentEdit();
+
             // instantiate dataset and datatable
             DataSet configSettings = new DataSet("Settings");
 
@@ -1026,7 +1030,7 @@ namespace Velviro.ActiveDirectoryImport
             // create columns
             dt.Columns.Add(SourceNameColumn);
             dt.Columns.Add(SourceTypeColumn);
-            dt.Columns.Add(SourceIsEnabledColumn);
+            dt.Columns.Add(SourceIsEnabledColumn, typeof(bool));
 
             // return empty settings data table
             return dt;

@@ -68,6 +68,16 @@ namespace Velviro.ActiveDirectoryImport.Tests
             return ((List<UserSourceConfig>)Call(form, "GetSourceConfigsForImport")).Select(c => c.ConfigName).ToList();
         }
 
+        /// <summary>Ticks the Enabled box of a grid row the way a mouse click on it does.</summary>
+        private static void ClickEnabled(UserImport form, int row)
+        {
+            var grid = Get<DataGridView>(form, "dgUserSourceConfig");
+            var cell = grid.Rows[row].Cells["IsEnabledColumn"];
+            grid.CurrentCell = cell;
+            cell.GetType().GetMethod("OnContentClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(cell, new object[] { new DataGridViewCellEventArgs(cell.ColumnIndex, row) });
+        }
+
         /// <summary>Answers the next message box that opens by clicking the named button.</summary>
         private static void AnswerNextMessageBox(string button)
         {
@@ -121,7 +131,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
             Get<RadioButton>(form, "rblLevelErrors").Checked = true;
             var sources = Get<DataTable>(form, "UserSourceSettings");
             Assert.Equal(2, sources.Rows.Count);
-            sources.Rows[1]["IsEnabled"] = bool.TrueString;
+            ClickEnabled(form, 1);
             Get<Button>(form, "btnSave").PerformClick();
 
             var saved = new DataSet();
@@ -153,7 +163,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
 
             // Dragging the last row to the top and saving makes it run first once enabled.
             Call(form, "MoveUserSourceRow", 2, 0);
-            Get<DataTable>(form, "UserSourceSettings").Rows[0]["IsEnabled"] = bool.TrueString;
+            ClickEnabled(form, 0);
             Get<Button>(form, "btnSave").PerformClick();
             Assert.Equal(new[] { "Second", "Third", "First" }, ImportOrder(OpenMainWindow()));
         }
