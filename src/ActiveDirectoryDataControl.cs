@@ -53,6 +53,15 @@ namespace Velviro.ActiveDirectoryImport
             config.Guid.Name = GuidAttribute;
             config.Disabled.Name = DisabledAttribute;
             config.NetworkAlias.Name = NetworkAliasAttribute;
+            // The mappings the form's designer starts with, and the address the filter requires.
+            config.Email.Name = "mail";
+            config.FirstName.Name = "givenname";
+            config.LastName.Name = "sn";
+            config.CompanyName.Name = "company";
+            config.OfficeLocation.Name = "physicalDeliveryOfficeName";
+            config.Department.Name = "department";
+            config.JobTitle.Name = "title";
+            config.WorkPhone.Name = "telephoneNumber";
             config.IsEnabled = true;
             return config;
         }
