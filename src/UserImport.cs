@@ -224,8 +224,9 @@ namespace Velviro.ActiveDirectoryImport
             {
                 // display error
                 txtImportLog.Text = @"The following issues must be resolved before the import can be started: " + messages;
-                // In unattended mode an invalid configuration writes the messages to the event
-                // log, or to the console if that fails, and exits without importing.
+                // In unattended mode an invalid configuration writes the messages to the run's log
+                // file and to the event log, or to the console if that fails, and exits without
+                // importing.
                 if (UnattendedMode)
                 {
                     System.IO.File.AppendAllText(Application.StartupPath + "\\" + XmlFileName + ".log", txtImportLog.Text);

@@ -115,9 +115,14 @@ namespace Velviro.ActiveDirectoryImport
         if (ServiceClient != null)
         {
           string configXml = null;
+          // Mono's WCF client completes a synchronous call through the caller's
+          // SynchronizationContext; on the window's thread the call itself blocks that context, so
+          // the reply would never arrive. The call runs without one.
+          var context = SynchronizationContext.Current;
 
           try
           {
+            SynchronizationContext.SetSynchronizationContext(null);
             configXml = ServiceClient.GetImportConfiguration(EncryptAuthToken());
           }
           catch (Exception e)
@@ -125,6 +130,10 @@ namespace Velviro.ActiveDirectoryImport
             builder.Append("\r\n\tThere was a problem connecting to the Remote Web Service.  Please ensure the settings are correct.");
             builder.Append("\r\n\t\tError: ").Append(e.Message);
             result = false;
+          }
+          finally
+          {
+            SynchronizationContext.SetSynchronizationContext(context);
           }
 
           // The server shows an error by starting the reply with "1". The text after that first

@@ -152,17 +152,8 @@ namespace Velviro.ActiveDirectoryImport.UserServiceStub
             }
         }
 
-        private bool IsIssued(string token)
-        {
-            try
-            {
-                return Encryption.Decrypt(token, key) == AuthenticationToken;
-            }
-            catch
-            {
-                return false;
-            }
-        }
+        // The program's encryption gives the same text for the same input and key.
+        private bool IsIssued(string token) => token == Encryption.Encrypt(AuthenticationToken, key);
 
         /// <summary>
         /// One table of the mail settings present in settings.xml, as WebServiceImport.LoadSettings
@@ -308,7 +299,9 @@ namespace Velviro.ActiveDirectoryImport.UserServiceStub
                 .Select(s => run.Results.Count(r => (string)r.Element(Svc + "Status") == s) + " " + s));
             runs.Remove(run.Id);
             Log($"FinishImport #{run.Id} for source '{run.Source}': wasCancelled={cancelled}; {counts}");
-            if (!string.IsNullOrEmpty(level) && level != "None")
+            // ConditionalOnErrorOrWarning mails only a run with errors; the stand-in gives no warnings.
+            if (!string.IsNullOrEmpty(level) && level != "None" &&
+                (level != "ConditionalOnErrorOrWarning" || run.Results.Any(r => (string)r.Element(Svc + "Status") == "Error")))
                 Mail(Arg(request, "notificationEmail"), $"Velviro User Synch with '{run.Source}' Results",
                     (cancelled ? "The import was cancelled. " : string.Empty) + $"{run.Results.Count} processed: {counts} (level {level})");
         }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -91,26 +92,15 @@ namespace Velviro.ActiveDirectoryImport.Tests
 
         /// <summary>
         /// Runs the import on a BackgroundWorker whose progress and completion are delivered in
-        /// order, as the window's message loop delivers them; unattended, a failure is mailed
-        /// through the service as the window's DoWork does it.
+        /// order, as the window's message loop delivers them.
         /// </summary>
-        private RunWorkerCompletedEventArgs Run(WebServiceImport import, UserSourceConfig config, bool stopAtFirstBatch = false, bool unattended = false)
+        private RunWorkerCompletedEventArgs Run(WebServiceImport import, UserSourceConfig config, bool stopAtFirstBatch = false)
         {
             import.Settings.SourceConfigs = new List<UserSourceConfig> { config };
             var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
             RunWorkerCompletedEventArgs completed = null;
             var done = new ManualResetEventSlim();
-            worker.DoWork += (s, e) =>
-            {
-                try
-                {
-                    import.SynchUserAccounts(worker, e);
-                }
-                catch (Exception ex) when (unattended)
-                {
-                    import.SendFailureEmail(ex.Message + "<br><br>" + ex.StackTrace);
-                }
-            };
+            worker.DoWork += (s, e) => import.SynchUserAccounts(worker, e);
             worker.ProgressChanged += (s, e) =>
             {
                 progress.Add(e);
@@ -193,14 +183,33 @@ namespace Velviro.ActiveDirectoryImport.Tests
         }
 
         [Fact]
-        public void UnattendedFailureIsMailedThroughTheService()
+        public void AnUnattendedRunMailsItsFailureThroughTheServiceWritesItsLogAndExits()
         {
             UserSourceConfig config = Source("Unattended", Users(3, "false"));
+            UserDataSourceFactory.SaveConfigFile(Application.StartupPath, config);
+            string name = "Unattended-" + run + ".xml", log = Path.Combine(Application.StartupPath, name + ".log");
+            Func<string, string, string> misc = (text, value) => $"<Misc><Text>{text}</Text><Value>{value}</Value></Misc>";
+            File.WriteAllText(Path.Combine(Application.StartupPath, name), "<Settings>" + misc("Target", "remote") +
+                misc("UserWebServiceURL", File.ReadAllText(Path.Combine(ServiceDir, "url.txt")).Trim()) +
+                misc("UserWebServiceAccessID", File.ReadAllText(Path.Combine(ServiceDir, "access-id.txt")).Trim()) +
+                misc("AdminEmail", "admin@velviro.test") + misc("NotificationLevel", "SummaryAndDetail") +
+                $"<SourceConfigs><Name>{config.ConfigName}</Name><Type>Database</Type><IsEnabled>True</IsEnabled></SourceConfigs></Settings>");
+            try
+            {
+                // As a scheduled task starts it: UserImport.exe NAME.xml, in the program's folder.
+                var start = new ProcessStartInfo("mono", "UserImport.exe " + name) { WorkingDirectory = Application.StartupPath, UseShellExecute = false };
+                using (Process program = Process.Start(start))
+                    Assert.True(program.WaitForExit(120000), "the unattended run did not exit");
 
-            Run(Connect(), config, unattended: true);
-
-            Assert.Contains($"Mail to admin@velviro.test: User Sync with '{config.ConfigName}' has failed\n" +
-                            $"    No User Data to Load.  Please double check the configuration named '{config.ConfigName}'", ServiceLog);
+                Assert.Contains($"Mail to admin@velviro.test: User Sync with '{config.ConfigName}' has failed\n" +
+                                $"    No User Data to Load.  Please double check the configuration named '{config.ConfigName}'", ServiceLog);
+                Assert.Contains("Finished synching users", File.ReadAllText(log));
+            }
+            finally
+            {
+                File.Delete(Path.Combine(Application.StartupPath, name));
+                File.Delete(log);
+            }
         }
 
         [Fact]
@@ -254,6 +263,29 @@ namespace Velviro.ActiveDirectoryImport.Tests
 
             Assert.StartsWith($"Error Loading {config.ConfigName} User Data: ", completed.Error.Message);
             Assert.Contains("nosuchattribute", completed.Error.Message);
+        }
+
+        [Fact]
+        public void TheSettingsCheckReturnsEveryTimeOnTheWindowsThread()
+        {
+            // The window checks the settings on its own thread, under its Windows Forms context.
+            int calls = 0;
+            string failure = null;
+            var window = new Thread(() =>
+            {
+                SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+                for (; calls < 40 && failure == null; calls++)
+                {
+                    Import(null, out bool loaded, out string messages);
+                    if (!loaded)
+                        failure = messages;
+                }
+            }) { IsBackground = true };
+            window.SetApartmentState(ApartmentState.STA);
+            window.Start();
+
+            Assert.True(window.Join(TimeSpan.FromMinutes(1)), $"call {calls + 1} never returned");
+            Assert.Null(failure);
         }
 
         [Fact]
