@@ -89,10 +89,10 @@ namespace Velviro.ActiveDirectoryImport
 
             var key = new Rfc2898DeriveBytes(passPhrase, saltValueBytes, PasswordIterations);
             var keyBytes = key.GetBytes(KeySize / 8);
-            var symmetricKey = new RijndaelManaged() { Mode = CipherMode.CBC };
-            var encryptor = symmetricKey.CreateEncryptor(keyBytes, initVectorBytes);
-            var memoryStream = new MemoryStream();
-            var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);
+            using var symmetricKey = new RijndaelManaged() { Mode = CipherMode.CBC };
+            using var encryptor = symmetricKey.CreateEncryptor(keyBytes, initVectorBytes);
+            using var memoryStream = new MemoryStream();
+            using var cryptoStream = new CryptoStream(memoryStream, encryptor, CryptoStreamMode.Write);
             cryptoStream.Write(plainTextBytes, 0, plainTextBytes.Length);
             cryptoStream.FlushFinalBlock();
             var cipherTextBytes = memoryStream.ToArray();
@@ -109,12 +109,15 @@ namespace Velviro.ActiveDirectoryImport
 
             var key = new Rfc2898DeriveBytes(passPhrase, saltValueBytes, PasswordIterations);
             var keyBytes = key.GetBytes(KeySize / 8);
-            var symmetricKey = new RijndaelManaged() { Mode = CipherMode.CBC };
-            var decryptor = symmetricKey.CreateDecryptor(keyBytes, initVectorBytes);
-            var memoryStream = new MemoryStream(cipherTextBytes);
-            var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
+            using var symmetricKey = new RijndaelManaged() { Mode = CipherMode.CBC };
+            using var decryptor = symmetricKey.CreateDecryptor(keyBytes, initVectorBytes);
+            using var memoryStream = new MemoryStream(cipherTextBytes);
+            using var cryptoStream = new CryptoStream(memoryStream, decryptor, CryptoStreamMode.Read);
             var plainTextBytes = new byte[cipherTextBytes.Length];
-            var decryptedByteCount = cryptoStream.Read(plainTextBytes, 0, plainTextBytes.Length);
+            int decryptedByteCount = 0, read;
+            // A read may return fewer bytes than asked for; reading goes on until the stream ends.
+            while ((read = cryptoStream.Read(plainTextBytes, decryptedByteCount, plainTextBytes.Length - decryptedByteCount)) > 0)
+                decryptedByteCount += read;
             memoryStream.Close();
             cryptoStream.Close();
             return Encoding.UTF8.GetString(plainTextBytes, 0, decryptedByteCount);
@@ -133,7 +136,8 @@ namespace Velviro.ActiveDirectoryImport
 
         private static string GetComputedSaltValue(string encryptionKey)
         {
-            return encryptionKey.Length > 16 ? encryptionKey.Substring(encryptionKey.Length - 16) : encryptionKey;
+            // The key derivation needs a salt of at least eight bytes, so a shorter key is padded.
+            return encryptionKey.Length > 16 ? encryptionKey.Substring(encryptionKey.Length - 16) : encryptionKey.PadRight(8);
         }
     }
 }

@@ -580,8 +580,8 @@ namespace Velviro.ActiveDirectoryImport
 			    && !string.IsNullOrEmpty(notificationEmail))
 			{
 				// send an email
-				System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
-				System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Settings.SmtpIp, Settings.SmtpPort);
+				using System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
+				using System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Settings.SmtpIp, Settings.SmtpPort);
 
 				// Credentials are set only when both the user name and the password are non-empty.
 				// Both must be non-null, because Length is read on each.
@@ -751,13 +751,13 @@ namespace Velviro.ActiveDirectoryImport
 		}
 
 		/// <summary>
-		/// Uses ActiveConfig, which is null if the failure happened before any source was loaded.
+		/// The source name is empty when the failure happened before any source was loaded.
 		/// </summary>
 		public virtual void SendFailureEmail(string message)
 		{
 			// send an email
-			System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
-			System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Settings.SmtpIp, Settings.SmtpPort);
+			using System.Net.Mail.MailMessage m = new System.Net.Mail.MailMessage();
+			using System.Net.Mail.SmtpClient sc = new System.Net.Mail.SmtpClient(Settings.SmtpIp, Settings.SmtpPort);
 
 			if ((Settings.SmtpUserName.Length > 0) && (Settings.SmtpPassword.Length > 0))
 			{
@@ -768,7 +768,7 @@ namespace Velviro.ActiveDirectoryImport
 			// generate the content
 			System.Text.StringBuilder sbb = new System.Text.StringBuilder();
 			string emailReply = Settings.NotificationReplyTo;
-			var failureTitle = $"User Sync with '{ActiveConfig.ConfigName}' has failed";
+			var failureTitle = $"User Sync with '{ActiveConfig?.ConfigName}' has failed";
 
 			sbb.Append("<html><head><style type='text/css'>");
 			sbb.Append(".attention{font-weight: bold; color: Red;}</style></head><body>");

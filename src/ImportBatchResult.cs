@@ -60,9 +60,8 @@ namespace Velviro.ActiveDirectoryImport
 		{
 			get
 			{
-				// Example: 50 of 200 gives 25. When TotalToProcess is 0, the integer cast of the
-				// resulting NaN or infinity gives an undefined value.
-				return ((int) (100*((double) ProcessedCount/TotalToProcess)));
+				// Example: 50 of 200 gives 25. With nothing to process it is 0.
+				return TotalToProcess == 0 ? 0 : ((int) (100*((double) ProcessedCount/TotalToProcess)));
 			}
 		}
 
@@ -112,9 +111,9 @@ namespace Velviro.ActiveDirectoryImport
 			DisableCount += results.DisableCount;
                            ErrorCount += results.ErrorCount;
 
-			// Enumerable.Union returns a new sequence and leaves Results unchanged, so only the
-			// counts are merged here.
-			Results.Union(results.Results);
+			// The batch's results join Results, kept once per ID as in AddResult.
+			foreach (var item in results.Results.Where(r => !_results.ContainsKey(r.Key)))
+				_results.Add(item.Key, item.Value);
                        }
                        public void AddPdResults(ImportBatchResult pdResults)
                        {
@@ -124,8 +123,8 @@ namespace Velviro.ActiveDirectoryImport
                            UpdateCountPD = pdResults.UpdateCount;
                            ErrorCountPD = pdResults.ErrorCount;
 
-                           // As in AddBatchResults, the result of Union is discarded.
-                           Results.Union(pdResults.Results);
+                           foreach (var item in pdResults.Results.Where(r => !_results.ContainsKey(r.Key)))
+                               _results.Add(item.Key, item.Value);
 		}
 	}
 }

@@ -246,7 +246,7 @@ namespace Velviro.ActiveDirectoryImport
         private static UserSourceConfig LoadConfig(FileSystemInfo file)
         {
             var xmldoc = new XmlSerializer(ConfigType);
-            var reader = new XmlTextReader(file.FullName);
+            using var reader = new XmlTextReader(file.FullName);
             // Refusing DTDs stops the file from pulling in external entities during load.
             reader.DtdProcessing = DtdProcessing.Prohibit;
             var config = (UserSourceConfig)xmldoc.Deserialize(reader);

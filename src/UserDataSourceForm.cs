@@ -456,6 +456,7 @@ namespace Velviro.ActiveDirectoryImport
                 // forced to Guid and disabled, so IsValidForSave then checks lstGuid.
                 UserSourceConfig.UserIdField = UserIdentifierField.Guid;
                 lstUserIdField.Enabled = false;
+                cbxDisableMissing.Visible = true;
                 // The three Active Directory key fields get their directory attribute names only
                 // when they are empty. The combos are then locked, so these are the only values
                 // saved for them.
@@ -806,11 +807,8 @@ namespace Velviro.ActiveDirectoryImport
                     string errorMesages;
                     DataSet ds = LoadUserData(rbActiveDirectory.Checked ? DataSourceType.ActiveDirectory : DataSourceType.Database, out errorMesages);
 
-                    // The caption and grid are set from Tables[0] before the error and empty
-                    // checks, so an empty DataSet throws here and the catch shows the message.
-                    this.dataGrid1.CaptionText = "Data Preview (" + ds.Tables[0].Rows.Count + " records)";
-                    this.dataGrid1.DataSource = ds.Tables[0].DefaultView;
-
+                    // The loader's messages are shown before Tables[0] is read, since a source that
+                    // fails its checks returns no data set.
                     if (!string.IsNullOrEmpty(errorMesages))
                     {
                         AutoClosingMessageBox.Show("Could not load Data Source: " + errorMesages, string.Empty, 5000, MessageBoxButtons.OK, DialogResult.None);
@@ -821,6 +819,9 @@ namespace Velviro.ActiveDirectoryImport
                     {
                         return;
                     }
+
+                    this.dataGrid1.CaptionText = "Data Preview (" + ds.Tables[0].Rows.Count + " records)";
+                    this.dataGrid1.DataSource = ds.Tables[0].DefaultView;
 
                     foreach (DataColumn col in ds.Tables[0].Columns)
                     {

@@ -159,14 +159,14 @@ namespace Velviro.ActiveDirectoryImport
                 {
                     // The log file name is the settings file name plus ".log", placed in the
                     // startup folder, and is cleared at the start of each unattended run.
-                    var logFile = Application.StartupPath + "\\" + XmlFileName + ".log";
+                    var logFile = System.IO.Path.Combine(Application.StartupPath, XmlFileName + ".log");
                     if (System.IO.File.Exists(logFile))
                         System.IO.File.Delete(logFile);
                     UserADImport_LoadContinue();
                 }
                 catch (Exception ex)
                 {
-                    System.IO.File.AppendAllText(Application.StartupPath + "\\" + XmlFileName + ".log", string.Format("Uncaught error wile running as background task at {0}: {1}", DateTime.Now, ex));
+                    System.IO.File.AppendAllText(System.IO.Path.Combine(Application.StartupPath, XmlFileName + ".log"), string.Format("Uncaught error wile running as background task at {0}: {1}", DateTime.Now, ex));
 
                     // Writing to the event log can fail when the process lacks rights to create
                     // the source; that failure is ignored so the exit still happens.
@@ -206,7 +206,7 @@ namespace Velviro.ActiveDirectoryImport
             txtWebConfigFile.Text = DefaultPathToWebConfig;
 
             // load user specified settings
-            LoadSavedSettingsFromXmlFile(Application.StartupPath + "\\" + XmlFileName);
+            LoadSavedSettingsFromXmlFile(System.IO.Path.Combine(Application.StartupPath, XmlFileName));
 
             // try and load settings from target web.config file
             string messages;
@@ -216,9 +216,9 @@ namespace Velviro.ActiveDirectoryImport
             if (isValid)
             {
                 // success!
-                if (UnattendedMode) StartImport();
                 txtImportLog.Text = messages;
                 txtImportLog.AppendText("\r\n\r\nConfigurations loaded. Select 'Start' to begin User Import");
+                if (UnattendedMode) StartImport();
             }
             else
             {
@@ -229,7 +229,7 @@ namespace Velviro.ActiveDirectoryImport
                 // importing.
                 if (UnattendedMode)
                 {
-                    System.IO.File.AppendAllText(Application.StartupPath + "\\" + XmlFileName + ".log", txtImportLog.Text);
+                    System.IO.File.AppendAllText(System.IO.Path.Combine(Application.StartupPath, XmlFileName + ".log"), txtImportLog.Text);
                     try
                     {
                         if (!EventLog.SourceExists("ActiveDirectoryImport"))
@@ -361,7 +361,7 @@ namespace Velviro.ActiveDirectoryImport
             configSettings.Tables.Add(UserSourceSettings.Copy());
 
             // write data output
-            configSettings.WriteXml(Application.StartupPath + "\\" + XmlFileName);
+            configSettings.WriteXml(System.IO.Path.Combine(Application.StartupPath, XmlFileName));
 
             // enable start button - bypass normal process for setting Start Button
             // (this allows Start in the case where LDAP Filter is invalid, for forcing full import)
@@ -420,13 +420,13 @@ namespace Velviro.ActiveDirectoryImport
             }
             catch (Exception ex)
             {
-                // In unattended mode the failure is emailed and swallowed, so RunWorkerCompleted
-                // sees no error and reports normal completion; interactively it is rethrown so
-                // e.Error is set.
+                // In unattended mode the failure is emailed first; either way it is rethrown so
+                // e.Error is set and RunWorkerCompleted reports the error.
                 if (UnattendedMode)
                 {
                     // send email notifying of failure
                     ((ImportBase)e.Argument).SendFailureEmail(ex.Message + "<br><br>" + ex.StackTrace);
+                    throw;
                 }
                 else
                 {
@@ -567,7 +567,7 @@ namespace Velviro.ActiveDirectoryImport
             {
                 // The whole visible log, totals included, is appended to the run's log file before
                 // exit.
-                System.IO.File.AppendAllText(Application.StartupPath + "\\" + XmlFileName + ".log", txtImportLog.Text);
+                System.IO.File.AppendAllText(System.IO.Path.Combine(Application.StartupPath, XmlFileName + ".log"), txtImportLog.Text);
 
                 try
                 {
@@ -581,9 +581,9 @@ namespace Velviro.ActiveDirectoryImport
                     };
 
                     var message = string.Format("UniversitySite User Import processing completed with: {0}\r\n\r\n", totals);
-                    // The entry is a warning only when account errors occurred; practitioner
-                    // detail errors do not change its type.
-                    logger.WriteEntry(message, ErrorTotal > 0 ? EventLogEntryType.Warning : EventLogEntryType.Information);
+                    // The entry is an error when the run failed, and a warning when account errors
+                    // occurred; practitioner detail errors do not change its type.
+                    logger.WriteEntry(message, e.Error != null ? EventLogEntryType.Error : ErrorTotal > 0 ? EventLogEntryType.Warning : EventLogEntryType.Information);
                 }
                 catch
                 {
@@ -1249,8 +1249,8 @@ namespace Velviro.ActiveDirectoryImport
             }
 
             // Saves a single enabled ActiveDirectory config built from the mapping keys, but only
-            // when the file holds such keys and no configs are loaded.
-            if (isConnectionSpecified && !HasSourceConfigurations)
+            // when the file holds such keys and no config files exist yet.
+            if (isConnectionSpecified && UserDataSourceFactory.LoadSourceConfigs(Application.StartupPath).Count == 0)
             {
                 // no connection settings in the XML file, create a new ActiveDirectory connection
                 tempSourceConfig.ConfigName = "ActiveDirectory";

@@ -149,13 +149,13 @@ namespace Velviro.ActiveDirectoryImport
           {
             var ds = new DataSet();
             var sr = new StringReader(configXml);
-            // Only the first table and its first row are read. A reply with no rows leaves all
-            // mail settings unchanged.
+            // Only the first table and its first row are read. A reply with no rows, and so no
+            // table, leaves all mail settings unchanged.
             ds.ReadXml(sr);
             //depending on the information, let's set the Admin Configuration
-            DataTable adminConfig = ds.Tables[0];
+            DataTable adminConfig = ds.Tables.Count > 0 ? ds.Tables[0] : null;
 
-            if (adminConfig.Rows.Count > 0)
+            if (adminConfig?.Rows.Count > 0)
             {
               DataRow row = adminConfig.Rows[0];
 
@@ -330,9 +330,9 @@ namespace Velviro.ActiveDirectoryImport
           currBatchSize = Math.Min(BatchSize, users.Count - (i + 1));
           userList = new UserImportModel[currBatchSize];
           currBatchCount = 0;
-          // Example: at i = 99 of 250 with maxProgress 85, progress is 10 + round(85 * 0.396) =
-          // 44.
-          progress = 10 + (int)Math.Round(maxProgress * ((decimal)i / users.Count));
+          // Example: at i = 99 of 250 with maxProgress 85, progress is 10 + round(75 * 0.396) =
+          // 40.
+          progress = 10 + (int)Math.Round((maxProgress - 10) * ((decimal)i / users.Count));
         }
       }
 
@@ -357,7 +357,7 @@ namespace Velviro.ActiveDirectoryImport
 
     public override void SendFailureEmail(string message)
     {
-      string subject = "User Sync with '" + ActiveConfig.ConfigName + "' has failed";
+      string subject = "User Sync with '" + ActiveConfig?.ConfigName + "' has failed";
       ServiceClient.SendFailureEmail(subject, message, Settings.NotificationEmailAddress, EncryptAuthToken());
     }
 
@@ -368,6 +368,7 @@ namespace Velviro.ActiveDirectoryImport
     private ImportBatchResult ImportBatchOfUsers(UserImportModel[] userList)
     {
       var batchResult = new ImportBatchResult(0);
+      ImportServiceError = null;
       IsImportRunning = true;
       bool cancelSent = false;
 
@@ -395,6 +396,9 @@ namespace Velviro.ActiveDirectoryImport
 
         Thread.Sleep(DefaultBatchSize);
       }
+
+      ServiceClient.ImportUsersDetailedResultsCompleted -= ImportUsersDetailedResultsCompleted;
+      ServiceClient.ImportUsersSummaryResultsCompleted -= ImportUsersSummaryResultsCompleted;
 
       // A service fault becomes a general failure message. The server may still have finished the
       // batch, so the underlying error is only logged.

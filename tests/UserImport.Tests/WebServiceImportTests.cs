@@ -94,7 +94,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
         /// Runs the import on a BackgroundWorker whose progress and completion are delivered in
         /// order, as the window's message loop delivers them.
         /// </summary>
-        private RunWorkerCompletedEventArgs Run(WebServiceImport import, UserSourceConfig config, bool stopAtFirstBatch = false)
+        private RunWorkerCompletedEventArgs Run(WebServiceImport import, UserSourceConfig config, Action<BackgroundWorker> atFirstBatch = null)
         {
             import.Settings.SourceConfigs = new List<UserSourceConfig> { config };
             var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
@@ -104,8 +104,8 @@ namespace Velviro.ActiveDirectoryImport.Tests
             worker.ProgressChanged += (s, e) =>
             {
                 progress.Add(e);
-                if (stopAtFirstBatch && Message(e).StartsWith("Synching user accounts"))
-                    worker.CancelAsync();
+                if (atFirstBatch != null && Message(e).StartsWith("Synching user accounts"))
+                    atFirstBatch(worker);
             };
             worker.RunWorkerCompleted += (s, e) =>
             {
@@ -169,6 +169,29 @@ namespace Velviro.ActiveDirectoryImport.Tests
             Assert.Equal(new[] { 1, 1 }, new[] { totals.AddCount, totals.ErrorCount });
             Assert.Contains($"User with ID u1-{run} added successfully", Log);
             Assert.Contains($"User with ID u2-{run} failed processing:\r\n\t\t\tThe user has no email address", Log);
+            Assert.Equal(2, totals.Results.Count);
+        }
+
+        [Fact]
+        public void AFailedBatchDoesNotFailTheNextRunOnTheSameImporter()
+        {
+            WebServiceImport import = Connect();
+            UserSourceConfig config = Source("Retry", Users(2));
+            string accessId = import.Settings.WebServiceAccessId;
+
+            // The service refuses the batch, whose token is made from an access ID it did not issue.
+            Assert.NotNull(Run(import, config, worker => import.Settings.WebServiceAccessId = NotIssued(accessId)).Error);
+
+            import.Settings.WebServiceAccessId = accessId;
+            Assert.Equal(2, Totals(import, config).AddCount);
+        }
+
+        [Fact]
+        public void AFailureBeforeAnySourceIsLoadedIsStillMailed()
+        {
+            Connect().SendFailureEmail("Settings failed " + run);
+
+            Assert.Contains($"Mail to admin@velviro.test: User Sync with '' has failed\n    Settings failed {run}", ServiceLog);
         }
 
         [Fact]
@@ -176,7 +199,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
         {
             UserSourceConfig config = Source("Stop", Users(3));
 
-            RunWorkerCompletedEventArgs completed = Run(Connect(), config, stopAtFirstBatch: true);
+            RunWorkerCompletedEventArgs completed = Run(Connect(), config, worker => worker.CancelAsync());
 
             Assert.True(completed.Cancelled);
             Assert.Contains($"for source '{config.ConfigName}': wasCancelled=True", ServiceLog);
@@ -203,7 +226,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
 
                 Assert.Contains($"Mail to admin@velviro.test: User Sync with '{config.ConfigName}' has failed\n" +
                                 $"    No User Data to Load.  Please double check the configuration named '{config.ConfigName}'", ServiceLog);
-                Assert.Contains("Finished synching users", File.ReadAllText(log));
+                Assert.Contains("Error synching accounts:", File.ReadAllText(log));
             }
             finally
             {
@@ -219,7 +242,7 @@ namespace Velviro.ActiveDirectoryImport.Tests
 
             var batches = progress.Where(p => Message(p).StartsWith("Synching user accounts")).ToList();
             Assert.Equal(new[] { "1 to 100", "101 to 200", "201 to 250" }, batches.Select(p => Message(p).Substring(23)));
-            Assert.Equal(new[] { 10, 44, 78 }, batches.Select(p => p.ProgressPercentage));
+            Assert.Equal(new[] { 10, 40, 70 }, batches.Select(p => p.ProgressPercentage));
             Assert.Equal(250, totals.AddCount);
         }
 
@@ -291,14 +314,26 @@ namespace Velviro.ActiveDirectoryImport.Tests
         [Fact]
         public void AnAccessIdTheServiceDidNotIssueGetsTheServicesReason()
         {
-            // A changed access ID decrypts to another key, so the token made with it is refused.
-            byte[] accessId = Convert.FromBase64String(File.ReadAllText(Path.Combine(ServiceDir, "access-id.txt")));
-            accessId[0] ^= 1;
-
-            Import(Convert.ToBase64String(accessId), out bool loaded, out string messages);
+            Import(NotIssued(File.ReadAllText(Path.Combine(ServiceDir, "access-id.txt"))), out bool loaded, out string messages);
 
             Assert.False(loaded);
             Assert.Contains("An error was returned from the web service: \"The access token was not issued by this service\"", messages);
+        }
+
+        /// <summary>
+        /// A changed access ID decrypts to another key, so the token made with it is refused.
+        /// </summary>
+        private static string NotIssued(string accessId)
+        {
+            byte[] bytes = Convert.FromBase64String(accessId);
+            bytes[0] ^= 1;
+            return Convert.ToBase64String(bytes);
+        }
+
+        [Fact]
+        public void AKeyShorterThanEightCharactersEncryptsAndDecrypts()
+        {
+            Assert.Equal("token", Encryption.Decrypt(Encryption.Encrypt("token", "key"), "key"));
         }
 
         [Fact]
