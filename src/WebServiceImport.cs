@@ -394,7 +394,7 @@ namespace Velviro.ActiveDirectoryImport
           cancelSent = true;
         }
 
-        Thread.Sleep(DefaultBatchSize);
+        Thread.Sleep(100);
       }
 
       ServiceClient.ImportUsersDetailedResultsCompleted -= ImportUsersDetailedResultsCompleted;
@@ -404,7 +404,7 @@ namespace Velviro.ActiveDirectoryImport
       // batch, so the underlying error is only logged.
       if (HasImportServiceError)
       {
-        LogMessage("Error while synching users on server: " + ImportServiceError.Message, DefaultBatchSize, true);
+        LogMessage("Error while synching users on server: " + ImportServiceError.Message, 100, true);
         throw new Exception(ServiceFailureMessage);
       }
 
@@ -616,7 +616,7 @@ namespace Velviro.ActiveDirectoryImport
       catch (Exception err)
       {
         // As with user batches, the cause is logged and a general failure message is thrown.
-        LogMessage("Error while synching practitioner details on server: " + err.Message, DefaultBatchSize, true);
+        LogMessage("Error while synching practitioner details on server: " + err.Message, 100, true);
         throw new Exception(ServiceFailureMessage);
       }
 
