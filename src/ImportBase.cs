@@ -214,8 +214,7 @@ namespace Velviro.ActiveDirectoryImport
 		/// </summary>
 		protected virtual ImportBatchResult ImportPD(PractitionerDetailsSourceConfig config, DataView pdData)
 		{
-			ImportBatchResult results = new ImportBatchResult(pdData.Count);
-			return results;
+			return new ImportBatchResult(pdData.Count);
 		}
 
 		protected virtual void InitForSynch()

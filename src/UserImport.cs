@@ -47,7 +47,7 @@ namespace Velviro.ActiveDirectoryImport
         private bool ImportAccounts { get; set; }
         private bool ImportPractitionerDetails { get; set; }
 
-        private string XmlFileName = ("ActiveDirectoryImport.XML");
+        private string XmlFileName = "ActiveDirectoryImport.XML";
 
         private bool UnattendedMode = false;
 
@@ -528,9 +528,9 @@ namespace Velviro.ActiveDirectoryImport
             }
             else if (e.Error != null)
             {
-                completionMessage = "Error synching accounts: " + e.Error?.ToString();
+                completionMessage = "Error synching accounts: " + e.Error.ToString();
                 lblRunStatus.Text += ". Aborted due to error!";
-                LogWithTimeStamp("Error synching accounts:\r\n\t" + e.Error?.ToString());
+                LogWithTimeStamp("Error synching accounts:\r\n\t" + e.Error.ToString());
             }
             else
             {

@@ -499,8 +499,7 @@ namespace Velviro.ActiveDirectoryImport
     protected override ImportBatchResult ImportPD(PractitionerDetailsSourceConfig config, DataView pdData)
     {
       LogMessage("Synching Practitioner Details");
-      var importDetails = ImportPractitionerDetails(config, pdData);
-      return importDetails;
+      return ImportPractitionerDetails(config, pdData);
     }
 
     public override void CreateTestDataset()

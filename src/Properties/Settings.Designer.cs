@@ -22,7 +22,7 @@ namespace Velviro.ActiveDirectoryImport.Properties
         public StringCollection RecentConnections
         {
             get => (StringCollection)this["RecentConnections"];
-            set => this["RecentConnections"] = (object)value;
+            set => this["RecentConnections"] = value;
         }
     }
 }
