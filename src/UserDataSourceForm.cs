@@ -189,7 +189,7 @@ namespace Velviro.ActiveDirectoryImport
         private Label label28;
         private ComboBox lstPromotionDate;
         private Label label29;
-        private ComboBox lsStartDate;
+        private ComboBox lstStartDate;
         private Label label30;
         /// <summary>
         /// Required designer variable.
@@ -356,7 +356,7 @@ namespace Velviro.ActiveDirectoryImport
             UserSourceConfig.PDSourceConfig.ORExemptNewlyAdmitted.Name = lstORExemptNewlyAdmitted.Text;
             UserSourceConfig.PDSourceConfig.FLComplianceReportEndDate.Name = lstFLComplianceReportEndDate.Text;
             UserSourceConfig.PDSourceConfig.PromotionDate.Name = lstPromotionDate.Text;
-            UserSourceConfig.PDSourceConfig.StartDate.Name = lsStartDate.Text;
+            UserSourceConfig.PDSourceConfig.StartDate.Name = lstStartDate.Text;
 
             UserSourceConfig.PDSourceConfig.ImportPractitionerDetails = rbEnablePdImport.Checked;
         }
@@ -542,7 +542,7 @@ namespace Velviro.ActiveDirectoryImport
             lstFLComplianceReportEndDate.Text = UserSourceConfig.PDSourceConfig.FLComplianceReportEndDate.Name;
             lstORExemptNewlyAdmitted.Text = UserSourceConfig.PDSourceConfig.ORExemptNewlyAdmitted.Name;
             lstPromotionDate.Text = UserSourceConfig.PDSourceConfig.PromotionDate.Name;
-            lsStartDate.Text = UserSourceConfig.PDSourceConfig.StartDate.Name;
+            lstStartDate.Text = UserSourceConfig.PDSourceConfig.StartDate.Name;
 
             txtConnectionPD.Text = UserSourceConfig.PDSourceConfig.ConnectionString;
             txtAttributesPD.Text = UserSourceConfig.PDSourceConfig.FieldSelectString;
@@ -1251,7 +1251,7 @@ namespace Velviro.ActiveDirectoryImport
             this.btnSavePD = new System.Windows.Forms.Button();
             this.button6 = new System.Windows.Forms.Button();
             this.gbMappingsPD = new System.Windows.Forms.GroupBox();
-            this.lsStartDate = new System.Windows.Forms.ComboBox();
+            this.lstStartDate = new System.Windows.Forms.ComboBox();
             this.label30 = new System.Windows.Forms.Label();
             this.lstPromotionDate = new System.Windows.Forms.ComboBox();
             this.label29 = new System.Windows.Forms.Label();
@@ -2452,7 +2452,7 @@ namespace Velviro.ActiveDirectoryImport
             // 
             // gbMappingsPD
             // 
-            this.gbMappingsPD.Controls.Add(this.lsStartDate);
+            this.gbMappingsPD.Controls.Add(this.lstStartDate);
             this.gbMappingsPD.Controls.Add(this.label30);
             this.gbMappingsPD.Controls.Add(this.lstPromotionDate);
             this.gbMappingsPD.Controls.Add(this.label29);
@@ -2497,12 +2497,12 @@ namespace Velviro.ActiveDirectoryImport
             this.gbMappingsPD.TabStop = false;
             this.gbMappingsPD.Text = "Field Mappings (click label to view help for field)";
             // 
-            // lsStartDate
+            // lstStartDate
             // 
-            this.lsStartDate.Location = new System.Drawing.Point(139, 244);
-            this.lsStartDate.Name = "lsStartDate";
-            this.lsStartDate.Size = new System.Drawing.Size(180, 21);
-            this.lsStartDate.TabIndex = 72;
+            this.lstStartDate.Location = new System.Drawing.Point(139, 244);
+            this.lstStartDate.Name = "lstStartDate";
+            this.lstStartDate.Size = new System.Drawing.Size(180, 21);
+            this.lstStartDate.TabIndex = 72;
             // 
             // label30
             // 

@@ -89,7 +89,7 @@ namespace Velviro.ActiveDirectoryImport
         private BackgroundWorker bgwImport;
         private StatusStrip ssBottom;
         private ToolStripStatusLabel lblRunStatus;
-        private ToolStripProgressBar pbERsProcessed;
+        private ToolStripProgressBar pbUsersProcessed;
         private ToolStripStatusLabel lblRunPercent;
         private Panel pnlMain;
         private Button btnStopImport;
@@ -441,34 +441,34 @@ namespace Velviro.ActiveDirectoryImport
 
             if (progressState.HasResults)
             {
-                ImportBatchResult rer = progressState.ImportResults;
+                ImportBatchResult results = progressState.ImportResults;
                 // update progress bar
-                pbERsProcessed.Value = e.ProgressPercentage > 100
+                pbUsersProcessed.Value = e.ProgressPercentage > 100
                                                        ? 100
-                                                       : Math.Max(e.ProgressPercentage, pbERsProcessed.Value);
-                SetRunStatusLabel(string.Format("{0} of {1} Users processed ({2} failed)", rer.ProcessedCount, rer.TotalToProcess,
-                                          rer.ErrorCount));
-                lblRunPercent.Text = string.Format("{0:n0}%", pbERsProcessed.Value);
+                                                       : Math.Max(e.ProgressPercentage, pbUsersProcessed.Value);
+                SetRunStatusLabel(string.Format("{0} of {1} Users processed ({2} failed)", results.ProcessedCount, results.TotalToProcess,
+                                          results.ErrorCount));
+                lblRunPercent.Text = string.Format("{0:n0}%", pbUsersProcessed.Value);
 
                 // update counters
-                UpdatedTotal = rer.UpdateCount;
-                AddedTotal = rer.AddCount;
-                DisabledTotal = rer.DisableCount;
-                ErrorTotal = rer.ErrorCount;
+                UpdatedTotal = results.UpdateCount;
+                AddedTotal = results.AddCount;
+                DisabledTotal = results.DisableCount;
+                ErrorTotal = results.ErrorCount;
 
                 // update Practitioner Detail counters
-                UpdatedTotalPD = rer.UpdateCountPD;
-                AddedTotalPD = rer.AddCountPD;
-                ErrorTotalPD = rer.ErrorCountPD;
+                UpdatedTotalPD = results.UpdateCountPD;
+                AddedTotalPD = results.AddCountPD;
+                ErrorTotalPD = results.ErrorCountPD;
 
                 // what should we be importing?
-                ImportAccounts = rer.ImportAccounts;
-                ImportPractitionerDetails = rer.ImportPractitionerDetails;
+                ImportAccounts = results.ImportAccounts;
+                ImportPractitionerDetails = results.ImportPractitionerDetails;
 
                 // log messages to the GUI
-                if (rer.CurrentItem.ImportType == ImportType.PractitionerDetail)
+                if (results.CurrentItem.ImportType == ImportType.PractitionerDetail)
                 {
-                    switch (rer.CurrentItem.Status)
+                    switch (results.CurrentItem.Status)
                     {
                         case ImportResultStatus.Updated:
                             txtImportLog.AppendText("...practitioner details updated successfully");
@@ -478,13 +478,13 @@ namespace Velviro.ActiveDirectoryImport
                             break;
                         case ImportResultStatus.Error:
                             txtImportLog.AppendText("...practitioner details processing failed:\r\n\t\t");
-                            txtImportLog.AppendText(rer.CurrentItem.Message);
+                            txtImportLog.AppendText(results.CurrentItem.Message);
                             break;
                     }
                 }
-                else if (rer.CurrentItem.ImportType == ImportType.UserAccount)
+                else if (results.CurrentItem.ImportType == ImportType.UserAccount)
                 {
-                    switch (rer.CurrentItem.Status)
+                    switch (results.CurrentItem.Status)
                     {
                         case ImportResultStatus.Updated:
                             txtImportLog.AppendText("...account updated successfully");
@@ -497,7 +497,7 @@ namespace Velviro.ActiveDirectoryImport
                             break;
                         case ImportResultStatus.Error:
                             txtImportLog.AppendText("...account processing failed:\r\n\t\t");
-                            txtImportLog.AppendText(rer.CurrentItem.Message);
+                            txtImportLog.AppendText(results.CurrentItem.Message);
                             break;
                     }
                 }
@@ -509,7 +509,7 @@ namespace Velviro.ActiveDirectoryImport
                 LogWithTimeStamp(progressState.StatusMessage);
                 if (progressState.UpdateProgressBar)
                 {
-                    pbERsProcessed.Value = e.ProgressPercentage;
+                    pbUsersProcessed.Value = e.ProgressPercentage;
                     lblRunPercent.Text = string.Format("{0:n0}%", e.ProgressPercentage);
                 }
             }
@@ -891,16 +891,16 @@ namespace Velviro.ActiveDirectoryImport
 
             lblRunPercent.Visible = true;
             lblRunStatus.Visible = true;
-            pbERsProcessed.Visible = true;
+            pbUsersProcessed.Visible = true;
 
             SetRunStatusLabel("Starting Process...");
-            pbERsProcessed.Value = 0;
+            pbUsersProcessed.Value = 0;
             lblRunPercent.Text = string.Empty;
         }
 
         private void EnableControlsForProcessFinished()
         {
-            pbERsProcessed.Value = 100;
+            pbUsersProcessed.Value = 100;
             btnStartImport.Visible = true;
             btnStopImport.Visible = false;
             tabControl1.Enabled = true;
@@ -1362,7 +1362,7 @@ namespace Velviro.ActiveDirectoryImport
             ssBottom = new StatusStrip();
             lblRunStatus = new ToolStripStatusLabel();
             lblRunTime = new ToolStripStatusLabel();
-            pbERsProcessed = new ToolStripProgressBar();
+            pbUsersProcessed = new ToolStripProgressBar();
             lblRunPercent = new ToolStripStatusLabel();
             pnlMain = new Panel();
             btnStopImport = new Button();
@@ -1812,7 +1812,7 @@ namespace Velviro.ActiveDirectoryImport
             // 
             // ssBottom
             // 
-            ssBottom.Items.AddRange(new ToolStripItem[] { lblRunStatus, lblRunTime, pbERsProcessed, lblRunPercent });
+            ssBottom.Items.AddRange(new ToolStripItem[] { lblRunStatus, lblRunTime, pbUsersProcessed, lblRunPercent });
             ssBottom.Location = new Point(0, 662);
             ssBottom.Name = "ssBottom";
             ssBottom.Size = new Size(851, 22);
@@ -1835,13 +1835,13 @@ namespace Velviro.ActiveDirectoryImport
             lblRunTime.Text = "00:00:00";
             lblRunTime.Visible = false;
             // 
-            // pbERsProcessed
+            // pbUsersProcessed
             // 
-            pbERsProcessed.Alignment = ToolStripItemAlignment.Right;
-            pbERsProcessed.Name = "pbERsProcessed";
-            pbERsProcessed.Size = new Size(150, 16);
-            pbERsProcessed.Step = 5;
-            pbERsProcessed.Visible = false;
+            pbUsersProcessed.Alignment = ToolStripItemAlignment.Right;
+            pbUsersProcessed.Name = "pbUsersProcessed";
+            pbUsersProcessed.Size = new Size(150, 16);
+            pbUsersProcessed.Step = 5;
+            pbUsersProcessed.Visible = false;
             // 
             // lblRunPercent
             // 
