@@ -275,7 +275,7 @@ namespace Velviro.ActiveDirectoryImport
 
 		#endregion
 
-		#region Sunch Methods
+		#region Synch Methods
 
 		/// <summary>
 		/// Each failed disable is recorded as an Error result keyed by its object GUID, and the

@@ -1,7 +1,7 @@
 namespace Velviro.ActiveDirectoryImport
 {
     /// <summary>
-    /// Numbered value for value like the service's ServiceResultStatus.
+    /// Each member has the number of its match in the service's ServiceResultStatus.
     /// </summary>
     public enum ImportResultStatus
     {
